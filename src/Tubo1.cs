@@ -23,8 +23,8 @@ public class Tubo1 : Area2D
 		Contacto+=1;
 		if(Contacto>1)
 		{
-			AnimatedSprite anuw=(AnimatedSprite)GetNode("Recta");
-			anuw.SetAnimation("Awa");
+			AnimatedSprite sprite=(AnimatedSprite)GetNode("Recta");
+			sprite.SetAnimation("Awa");
 			EmitSignal("HayAwa");
 		}
 	}
@@ -35,8 +35,8 @@ public class Tubo1 : Area2D
 		// Goes dry as soon as one end loses contact, and tells listeners the water stopped.
 		if(Contacto<2)
 		{
-			AnimatedSprite anuw=(AnimatedSprite)GetNode("Recta");
-			anuw.SetAnimation("Seco");
+			AnimatedSprite sprite=(AnimatedSprite)GetNode("Recta");
+			sprite.SetAnimation("Seco");
 			EmitSignal("NoHayAwa");
 		}
 	}

@@ -16,8 +16,8 @@ public class Tubo2 : Area2D
 		if(Contacto>1)
 
 		{
-			AnimatedSprite anuw=(AnimatedSprite)GetNode("Curva");
-			anuw.SetAnimation("Awa");
+			AnimatedSprite sprite=(AnimatedSprite)GetNode("Curva");
+			sprite.SetAnimation("Awa");
 		}
 	}
 	private void _on_Tubo2_area_exited(object area)
@@ -25,8 +25,8 @@ public class Tubo2 : Area2D
 		Contacto-=1;
 		if(Contacto<2)
 		{
-			AnimatedSprite anuw=(AnimatedSprite)GetNode("Curva");
-			anuw.SetAnimation("Seco");
+			AnimatedSprite sprite=(AnimatedSprite)GetNode("Curva");
+			sprite.SetAnimation("Seco");
 
 		}
 	}

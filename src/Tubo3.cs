@@ -15,8 +15,8 @@ public class Tubo3 : Area2D
 		// This piece needs four touching areas before it shows water.
 		if(Contacto>3)
 		{
-			AnimatedSprite anuw=(AnimatedSprite)GetNode("Sprite");
-			anuw.SetAnimation("Awa");
+			AnimatedSprite sprite=(AnimatedSprite)GetNode("Sprite");
+			sprite.SetAnimation("Awa");
 		}
 	}
 	private void _on_Tubo3_area_exited(object area)
@@ -25,8 +25,8 @@ public class Tubo3 : Area2D
 		// Losing any one of the four contacts dries it again.
 		if(Contacto<4)
 		{
-			AnimatedSprite anuw=(AnimatedSprite)GetNode("Sprite");
-			anuw.SetAnimation("Seco");
+			AnimatedSprite sprite=(AnimatedSprite)GetNode("Sprite");
+			sprite.SetAnimation("Seco");
 
 		}
 	}
